@@ -1,0 +1,23 @@
+using whatsapp_Messages_Status_Images.Services;
+using whatsapp_Messages_Status_Images.Models;
+
+namespace whatsapp_Messages_Status_Images
+{
+    public class App
+    {
+        /// <summary>
+        /// Base address for all table requests. ItemsService resolves its relative paths against
+        /// it, so keep the trailing slash.
+        /// </summary>
+        public static string BackendUrl = "https://backend.example/api/v2/MY_DB_SERVICE/_table/";
+
+        /// <summary>
+        /// Must run before ItemView resolves the service; otherwise ItemView builds a fresh
+        /// ItemsService on each access.
+        /// </summary>
+        public static void Initialize()
+        {
+            ServiceLocator.Instance.Register<IItemsService<ItemsModelObject>, ItemsService>();
+        }
+    }
+}

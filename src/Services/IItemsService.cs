@@ -1,0 +1,17 @@
+using System.Collections.Generic;
+using System.Threading.Tasks;
+using whatsapp_Messages_Status_Images.Models;
+
+namespace whatsapp_Messages_Status_Images.Services
+{
+    /// <summary>
+    /// The methods never use T; they all work on ItemsModelObject. Registration uses
+    /// IItemsService&lt;ItemsModelObject&gt; as the key.
+    /// </summary>
+    public interface IItemsService<T>
+    {        
+        Task<List<ItemsModelObject>> getItemsList(ItemsModelObject items);
+        Task<ItemsModelObject> getSpecificItem(ItemsModelObject items);
+        Task<List<Catgeory>> getCategoryList(ItemsModelObject items);
+    }
+}
