@@ -1,4 +1,5 @@
 using System;
+using Xamarin.Forms;
 
 namespace whatsapp_Messages_Status_Images
 {
