@@ -3,6 +3,7 @@
 # and stops it again.
 set -e
 cd "$(dirname "$0")/.."
+dotnet build example
 dotnet build stubs/Backend
 dotnet run --no-build --project stubs/Backend -- --urls http://127.0.0.1:5311 &
 trap "kill $!" EXIT
