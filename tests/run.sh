@@ -6,7 +6,7 @@ cd "$(dirname "$0")/.."
 dotnet build example
 dotnet build stubs/Backend
 dotnet run --no-build --project stubs/Backend -- --urls http://127.0.0.1:5311 &
-trap "kill $!" EXIT
+trap "kill $!; wait" EXIT
 until (echo > /dev/tcp/127.0.0.1/5311) 2> /dev/null
 do
     kill -0 $!
