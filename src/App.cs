@@ -12,6 +12,12 @@ namespace whatsapp_Messages_Status_Images
         public static string BackendUrl = "https://backend.example/api/v2/MY_DB_SERVICE/_table/";
 
         /// <summary>
+        /// Basic credentials as "user:password"; the host sets them before ItemsService is built,
+        /// so they can change without a rebuild.
+        /// </summary>
+        public static string BackendCredentials = "YOUR_USER@example.com:YOUR_PASSWORD";
+
+        /// <summary>
         /// Must run before ItemView resolves the service; otherwise ItemView builds a fresh
         /// ItemsService on each access.
         /// </summary>

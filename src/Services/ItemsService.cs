@@ -28,7 +28,7 @@ namespace whatsapp_Messages_Status_Images.Services
             client.DefaultRequestHeaders.Add("Accept", "application/json");
 
             // Basic credentials are "user:password", encoded as UTF-8 and then Base64.
-            var plainTextBytes = System.Text.Encoding.UTF8.GetBytes("YOUR_USER@example.com:YOUR_PASSWORD");
+            var plainTextBytes = System.Text.Encoding.UTF8.GetBytes(App.BackendCredentials);
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(plainTextBytes));
         }
 
