@@ -39,8 +39,6 @@ namespace whatsapp_Messages_Status_Images.Services
 
             try
             {
-                var json = JsonConvert.SerializeObject(items);
-
                 // Filters messages by category id. For example, fk_category 3 requests
                 // "msg_text?filter=fk_category=3".
                 response = await client.GetAsync("msg_text?filter=fk_category="+items.fk_category+"");
