@@ -10,8 +10,8 @@ namespace whatsapp_Messages_Status_Images.Services
     /// </summary>
     public interface IItemsService<T>
     {        
-        Task<List<ItemsModelObject>> getItemsList(ItemsModelObject items);
-        Task<ItemsModelObject> getSpecificItem(ItemsModelObject items);
-        Task<List<Catgeory>> getCategoryList(ItemsModelObject items);
+        Task<List<ItemsModelObject>> getItemsList(ItemsModelObject item);
+        Task<ItemsModelObject> getSpecificItem(ItemsModelObject item);
+        Task<List<Catgeory>> getCategoryList(ItemsModelObject item);
     }
 }

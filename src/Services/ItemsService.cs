@@ -32,7 +32,7 @@ namespace whatsapp_Messages_Status_Images.Services
             client.DefaultRequestHeaders.Authorization = new AuthenticationHeaderValue("Basic", Convert.ToBase64String(plainTextBytes));
         }
 
-        public async Task<List<ItemsModelObject>> getItemsList(ItemsModelObject items)
+        public async Task<List<ItemsModelObject>> getItemsList(ItemsModelObject item)
         {
             HttpResponseMessage response = null;
             string jsonString = string.Empty;
@@ -41,7 +41,7 @@ namespace whatsapp_Messages_Status_Images.Services
             {
                 // Filters messages by category id. For example, fk_category 3 requests
                 // "msg_text?filter=fk_category=3".
-                response = await client.GetAsync("msg_text?filter=fk_category="+items.fk_category+"");
+                response = await client.GetAsync("msg_text?filter=fk_category="+item.fk_category+"");
                 // A non-success status throws HttpRequestException, which is caught below and
                 // returned as null.
                 response.EnsureSuccessStatusCode();
