@@ -54,7 +54,7 @@ namespace whatsapp_Messages_Status_Images.Services
                 return await Task.Run(() => { return resourceData.resource; });
 
             }
-            catch (HttpRequestException e)
+            catch (HttpRequestException)
             {
                 // Only HTTP errors become null; JSON parsing errors still propagate to the caller.
                 return null;
@@ -80,7 +80,7 @@ namespace whatsapp_Messages_Status_Images.Services
                 return await Task.Run(() => { return resourceData.resource; });
 
             }
-            catch (HttpRequestException e)
+            catch (HttpRequestException)
             {
                 return null;
             }
@@ -101,7 +101,7 @@ namespace whatsapp_Messages_Status_Images.Services
 
                 return await Task.Run(() => { return JsonConvert.DeserializeObject<ItemsModelObject>(jsonString); });
             }
-            catch (HttpRequestException e)
+            catch (HttpRequestException)
             {
                 return null;
             }
